@@ -1,10 +1,13 @@
 namespace Game.Zombies
 {
+    using System.Collections.Generic;
     using System.Linq;
     using UnityEngine;
 
     public partial class Shoot : MonoBehaviour
     {
+        private List<Collider> colliders;
+
         void Awake()
         {
             this.colliders = this.transform.GetComponentsInChildren<Collider>().ToList<Collider>();

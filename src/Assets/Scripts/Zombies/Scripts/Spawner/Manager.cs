@@ -13,6 +13,16 @@ namespace Game.WIP.Zombies.Spawner
         public float spawnRate = 10000f;
 
         /// <summary>
+        /// The zombie that we are spawning
+        /// </summary>
+        public GameObject zombiePrefab;
+
+        /// <summary>
+        /// The time since the last spawn
+        /// </summary>
+        private float lastSpawn;
+
+        /// <summary>
         /// Update is called once per frame
         /// </summary>
         private void Update()
