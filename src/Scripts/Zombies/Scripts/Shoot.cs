@@ -10,7 +10,7 @@ namespace Game.Zombies
 
         void Awake()
         {
-            this.colliders = this.transform.GetComponentsInChildren<Collider>().ToList<Collider>();
+            this.colliders = this.transform.GetComponentsInChildren<Collider>().ToList();
             foreach (Collider collider in this.colliders)
             {
                 // Checking if the shoot script is already attached
